@@ -1,5 +1,4 @@
 using Monitor.Properties;
-using Monitor.Util;
 using System.ComponentModel;
 using SyviNia;
 

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 using Monitor.Properties;
-using Monitor.Resources;
 
 namespace Monitor.Forms
 {

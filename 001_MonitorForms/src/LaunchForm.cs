@@ -46,6 +46,17 @@ namespace Monitor.Forms
         public LaunchForm()
         {
             InitializeComponent();
+            // Mono's Form has no DpiChanged, and a method that names it can't be loaded there.
+            if (typeof(Form).GetEvent("DpiChanged") != null)
+            {
+                SubscribeDpiChanged();
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SubscribeDpiChanged()
+        {
+            DpiChanged += new DpiChangedEventHandler(LaunchForm_DpiChanged);
         }
 
         //窗体加载
@@ -590,7 +601,6 @@ namespace Monitor.Forms
             FormBorderStyle = FormBorderStyle.None;
             Name = "LaunchForm";
             Load += new EventHandler(Launch_Load);
-            DpiChanged += new DpiChangedEventHandler(LaunchForm_DpiChanged);
             MouseDown += new MouseEventHandler(LaunchForm_MouseDown);
             MouseMove += new MouseEventHandler(LaunchForm_MouseMove);
             LaunchContextMenuStrip.ResumeLayout(false);

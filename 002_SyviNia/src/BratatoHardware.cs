@@ -64,10 +64,10 @@ namespace SyviNia
             {
                 _computer.Close();
                 _computer.Open();
-                // Due time 0 gives an immediate first tick, then one every 1500 ms.
-                UpdateTimer = new Timer(TimerTick, null, 0, 1500);
                 backgroundWorker = new BackgroundWorker();
                 backgroundWorker.DoWork += new DoWorkEventHandler(BackgroundUpdater_DoWork);
+                // Due time 0 gives an immediate first tick, then one every 1500 ms.
+                UpdateTimer = new Timer(TimerTick, null, 0, 1500);
             });
             Task.Run(() =>
             {

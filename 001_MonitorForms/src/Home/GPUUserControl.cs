@@ -1,12 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Monitor.Util;
-using Monitor.Forms.Base.SingleLightingMode;
-using Monitor.Forms.Base.Corsair;
-using Monitor.Forms.Base.CorsairPeripheral;
-using Monitor.Forms.Base.Razer;
-using Monitor.Forms.Base.Razer130;
 using SyviNia;
 
 namespace Monitor.Forms.Home
