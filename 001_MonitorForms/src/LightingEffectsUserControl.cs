@@ -20,6 +20,12 @@ public class LightingEffectsUserControl : UserControl
 	private WeakReference<LEModel> modelRef;
 
 	/// <summary>
+	/// The page's model, loaded from the user settings when the page is built. It is held here for
+	/// as long as the page lives, since modelRef only holds it weakly.
+	/// </summary>
+	private readonly LEModel model = new LEModel();
+
+	/// <summary>
 	/// Colour, fan and direction selections are tracked separately, and each starts null. The first
 	/// click on a default that already looks selected (Colorfull, Off, Clockwise) still runs in
 	/// full and writes to the model.
@@ -134,6 +140,7 @@ public class LightingEffectsUserControl : UserControl
 		// Set after InitializeComponent, so the parent's size overrides the designer size of
 		// 928x756.
 		base.Dock = DockStyle.Fill;
+		modelRef = new WeakReference<LEModel>(model);
 	}
 
 	/// <summary>
@@ -157,6 +164,39 @@ public class LightingEffectsUserControl : UserControl
 	private void Load_InvokeRequired()
 	{
 		LangUtil.LanguageChanged += OnLanguageChanged;
+		// Restores what the model loaded, through the same handlers as the clicks. The colour
+		// comes first, since the fan needs its image to turn.
+		EventHandler[] colourHandlers = { LBPButton11_Click, LBPButton12_Click, LBPButton13_Click, LBPButton14_Click, LBPButton15_Click, LBPButton21_Click, LBPButton22_Click, LBPButton23_Click, LBPButton24_Click, LBPButton25_Click };
+		int colourIndex = model.LEBPLSelectedButtonIndex;
+		if (colourIndex >= 0 && colourIndex < colourHandlers.Length)
+		{
+			colourHandlers[colourIndex](this, EventArgs.Empty);
+		}
+		if (model.LEBPRSelectedButtonIndex == 1)
+		{
+			LBPButton32_Click(this, EventArgs.Empty);
+		}
+		else
+		{
+			LBPButton31_Click(this, EventArgs.Empty);
+		}
+		if (model.LEBPFSelectedButtonIndex == 1)
+		{
+			LEBPButton31_Click(isFan: true);
+		}
+		else
+		{
+			LEBPButton30_Click(isFan: true);
+		}
+		if (model.LEBPButton42Location is Point brightLocation)
+		{
+			LightBrightButton.Location = brightLocation;
+		}
+		if (model.LEBPButton34Location is Point speedLocation)
+		{
+			LightSpeedButton.Location = speedLocation;
+		}
+		ResetSpeedAngle();
 	}
 
 	private void OnLanguageChanged(object sender, PropertyChangedEventArgs e)
@@ -173,8 +213,26 @@ public class LightingEffectsUserControl : UserControl
 	{
 	}
 
+	/// <summary>
+	/// Sets speedAngle from the speed knob's place on its slider: SpeedAngleMin at the left end,
+	/// SpeedAngleMax at the right. With isUsingLocalSave, the place is the one the model holds,
+	/// where it holds one.
+	/// </summary>
 	public void ResetSpeedAngle(bool isUsingLocalSave = true)
 	{
+		LEModel target;
+		if (modelRef == null || !modelRef.TryGetTarget(out target) || target == null)
+		{
+			return;
+		}
+		int x = LightSpeedButton.Left;
+		if (isUsingLocalSave && target.LEBPButton34Location is Point saved)
+		{
+			x = saved.X;
+		}
+		int left = LightSpeedSlider.Left;
+		int right = LightSpeedSlider.Right - LightSpeedButton.Width;
+		speedAngle = target.SpeedAngleMin + (target.SpeedAngleMax - target.SpeedAngleMin) * (x - left) / (right - left);
 	}
 
 	/// <summary>
@@ -603,6 +661,21 @@ public class LightingEffectsUserControl : UserControl
 
 	private void LEBPButton42_MouseMove(object sender, MouseEventArgs e)
 	{
+		MoveKnob(LightBrightButton, LightBrightSlider, e);
+	}
+
+	/// <summary>
+	/// While the left button is held, the knob follows the mouse along its slider, kept between the
+	/// slider's ends, its Y unchanged.
+	/// </summary>
+	private void MoveKnob(Button knob, PictureBox slider, MouseEventArgs e)
+	{
+		if (moveLocation is Point press)
+		{
+			int x = knob.Left + e.X - press.X;
+			x = Math.Max(slider.Left, Math.Min(x, slider.Right - knob.Width));
+			knob.Location = new Point(x, knob.Top);
+		}
 	}
 
 	private void LEBPButton42_MouseUp(object sender, MouseEventArgs e)
@@ -627,6 +700,7 @@ public class LightingEffectsUserControl : UserControl
 
 	private void LEBPButton34_MouseMove(object sender, MouseEventArgs e)
 	{
+		MoveKnob(LightSpeedButton, LightSpeedSlider, e);
 	}
 
 	private void LEBPButton34_MouseUp(object sender, MouseEventArgs e)
