@@ -96,9 +96,9 @@ namespace Monitor.Tests
         /// <summary>
         /// Raises the control's Click as a user's click does, also on a page that is hidden.
         /// </summary>
-        public static void Click(object owner, string name)
+        public static void Click(object owner, params string[] names)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(owner, name), new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(owner, names), new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
     }

@@ -1,0 +1,107 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Monitor.Forms;
+using Monitor.Properties;
+using Xunit;
+
+namespace Monitor.Tests
+{
+    public class LightingTests
+    {
+        private static LightingEffectsUserControl ShowPage(Form form)
+        {
+            LightingEffectsUserControl page = new LightingEffectsUserControl();
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            return page;
+        }
+
+        private static void Drag(LightingEffectsUserControl page, string knob, string handlers, int dx)
+        {
+            Button button = TestHost.Get<Button>(page, knob);
+            TestHost.Call(page, handlers + "_MouseDown", button, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            TestHost.Call(page, handlers + "_MouseMove", button, new MouseEventArgs(MouseButtons.Left, 0, 5 + dx, 9, 0));
+            TestHost.Call(page, handlers + "_MouseUp", button, new MouseEventArgs(MouseButtons.Left, 1, 5 + dx, 9, 0));
+        }
+
+        [Fact]
+        public void ChoicesAreSavedAndThePreviewTurnsAnticlockwise()
+        {
+            using (Form form = new Form())
+            {
+                LightingEffectsUserControl page = ShowPage(form);
+                TestHost.Click(page, "RedButton");
+                TestHost.Click(page, "AnticlockwiseButton");
+                TestHost.Click(page, "FanOnButton");
+                Assert.Equal(5, Settings.Default.LEBPLSelectedButtonIndex);
+                Assert.Equal(1, Settings.Default.LEBPRSelectedButtonIndex);
+                Assert.Equal(1, Settings.Default.LEBPFSelectedButtonIndex);
+
+                int first = TestHost.WaitFor(() => TestHost.Get<int>(page, "angle"));
+                int second = TestHost.WaitFor(() => TestHost.Get<int>(page, "angle") != first ? TestHost.Get<int>(page, "angle") : 0);
+                // Anticlockwise turns the angle down, wrapping from 0 to 360.
+                Assert.InRange((first - second + 360) % 360, 1, 180);
+                TestHost.Click(page, "FanOffButton");
+            }
+        }
+
+        [Fact]
+        public void TheSpeedKnobStaysOnItsSliderAndTurnsFasterToTheRight()
+        {
+            using (Form form = new Form())
+            {
+                LightingEffectsUserControl page = ShowPage(form);
+                Button knob = TestHost.Get<Button>(page, "LightSpeedButton");
+                PictureBox slider = TestHost.Get<PictureBox>(page, "LightSpeedSlider");
+                int y = knob.Top;
+
+                Drag(page, "LightSpeedButton", "LEBPButton34", -1000);
+                Assert.Equal(new Point(slider.Left, y), knob.Location);
+                Assert.Equal(8, TestHost.Get<int>(page, "speedAngle"));
+
+                Drag(page, "LightSpeedButton", "LEBPButton34", 100);
+                int slow = TestHost.Get<int>(page, "speedAngle");
+                Drag(page, "LightSpeedButton", "LEBPButton34", 100);
+                Assert.True(TestHost.Get<int>(page, "speedAngle") > slow);
+
+                Drag(page, "LightSpeedButton", "LEBPButton34", 1000);
+                Assert.Equal(new Point(slider.Right - knob.Width, y), knob.Location);
+                Assert.Equal(64, TestHost.Get<int>(page, "speedAngle"));
+                Assert.Equal(knob.Location, Settings.Default.LEBPButton34Location);
+            }
+        }
+
+        [Fact]
+        public void AfterARestartThePageComesBackAsItWasLeft()
+        {
+            Point bright;
+            Point speed;
+            using (Form form = new Form())
+            {
+                LightingEffectsUserControl page = ShowPage(form);
+                TestHost.Click(page, "RedButton");
+                TestHost.Click(page, "AnticlockwiseButton");
+                TestHost.Click(page, "FanOnButton");
+                Drag(page, "LightBrightButton", "LEBPButton42", 120);
+                Drag(page, "LightSpeedButton", "LEBPButton34", 200);
+                bright = TestHost.Get<Button>(page, "LightBrightButton").Location;
+                speed = TestHost.Get<Button>(page, "LightSpeedButton").Location;
+                // Stops the turning without saving Off.
+                TestHost.Call(page, "StopFan");
+            }
+            Settings.Default.Reload();
+            using (Form form = new Form())
+            {
+                LightingEffectsUserControl page = ShowPage(form);
+                Assert.Equal("RedButton", TestHost.Get<System.WeakReference<Button>>(page, "selectedButtonRef").TryGetTarget(out Button colour) ? colour.Name : null);
+                Assert.Equal("AnticlockwiseButton", TestHost.Get<System.WeakReference<Button>>(page, "selectedCircleButtonRef").TryGetTarget(out Button direction) ? direction.Name : null);
+                Assert.NotNull(TestHost.Get<System.Threading.Timer>(page, "Imagetimer"));
+                Assert.Equal(bright, TestHost.Get<Button>(page, "LightBrightButton").Location);
+                Assert.Equal(speed, TestHost.Get<Button>(page, "LightSpeedButton").Location);
+                Assert.True(TestHost.Get<int>(page, "speedAngle") > 8);
+                TestHost.Click(page, "FanOffButton");
+            }
+        }
+    }
+}
