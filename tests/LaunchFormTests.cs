@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Monitor.Forms;
 using Monitor.Properties;
@@ -55,6 +57,30 @@ namespace Monitor.Tests
             {
                 Assert.Equal("Home", TestHost.Get<Button>(form, "HomePageButton").Text);
                 TestHost.Click(form, "ChineseButton");
+            }
+        }
+
+        [Fact]
+        public void CloseHidesToTheTrayWhichBringsItBackAndTheTopStripMovesIt()
+        {
+            using (LaunchForm form = TestHost.ShowLaunchForm())
+            {
+                TestHost.Click(form, "LaunchCloseButton");
+                Assert.False(form.Visible);
+                Assert.True(TestHost.Get<NotifyIcon>(form, "LaunchNotifyIcon").Visible);
+                TestHost.Call(form, "NotifyIcon_DoubleClick", form, EventArgs.Empty);
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+                TestHost.Click(form, "LaunchCloseButton");
+                TestHost.Get<ToolStripMenuItem>(form, "LaunchShowToolStripMenuItem").PerformClick();
+                Assert.True(form.Visible);
+
+                Point start = form.Location;
+                Panel strip = TestHost.Get<Panel>(form, "LaunchNvPanel");
+                TestHost.Call(form, "LaunchNvPanel_MouseDown", strip, new MouseEventArgs(MouseButtons.Left, 1, 50, 10, 0));
+                TestHost.Call(form, "LaunchNvPanel_MouseMove", strip, new MouseEventArgs(MouseButtons.Left, 0, 58, 7, 0));
+                Assert.Equal(new Point(start.X + 8, start.Y - 3), form.Location);
             }
         }
     }

@@ -48,6 +48,12 @@ public class LightingEffectsUserControl : UserControl
 	private System.Threading.Timer Imagetimer;
 
 	/// <summary>
+	/// 1 while a tick is drawing. A tick that comes meanwhile is dropped, so slow frames never
+	/// overlap and never dispose the same frame twice.
+	/// </summary>
+	private int ticking;
+
+	/// <summary>
 	/// Rotation of the preview in degrees, kept between 0 and 360 by TimerTick.
 	/// </summary>
 	private int angle;
@@ -261,6 +267,22 @@ public class LightingEffectsUserControl : UserControl
 	/// Called by Imagetimer on each period, not from a UI event.
 	/// </summary>
 	private void TimerTick(object state)
+	{
+		if (System.Threading.Interlocked.Exchange(ref ticking, 1) == 1)
+		{
+			return;
+		}
+		try
+		{
+			DrawTick();
+		}
+		finally
+		{
+			ticking = 0;
+		}
+	}
+
+	private void DrawTick()
 	{
 		// image stays null until a colour button is clicked, because the designer only sets the
 		// panel's BackgroundImage. Turning the fan on before choosing a colour stops the timer on
