@@ -45,19 +45,25 @@ public class ScreenSetupUserControl : UserControl
 		base.Dock = DockStyle.Fill;
 	}
 
-	private void ScreenSetupUserControl_Load(object sender, EventArgs e)
+	/// <summary>
+	/// Load, the language and the readings may arrive off the UI thread, so each handler's work
+	/// runs on it.
+	/// </summary>
+	private void OnUiThread(Action action)
 	{
 		if (InvokeRequired)
 		{
-			Invoke(new Action(delegate
-			{
-				Load_InvokeRequired();
-			}));
+			Invoke(action);
 		}
 		else
 		{
-			Load_InvokeRequired();
+			action();
 		}
+	}
+
+	private void ScreenSetupUserControl_Load(object sender, EventArgs e)
+	{
+		OnUiThread(Load_InvokeRequired);
 	}
 
 	private void Load_InvokeRequired()
@@ -78,17 +84,7 @@ public class ScreenSetupUserControl : UserControl
 
 	private void OnLanguageChanged(object sender, PropertyChangedEventArgs e)
 	{
-		if (InvokeRequired)
-		{
-			Invoke(new Action(delegate
-			{
-				FillSensorList();
-			}));
-		}
-		else
-		{
-			FillSensorList();
-		}
+		OnUiThread(FillSensorList);
 	}
 
 	/// <summary>
@@ -162,17 +158,7 @@ public class ScreenSetupUserControl : UserControl
 
 	private void BratatoHardware_PropertyChanged(object sender, PropertyChangedEventArgs e)
 	{
-		if (InvokeRequired)
-		{
-			Invoke(new Action(delegate
-			{
-				UpdateInfo();
-			}));
-		}
-		else
-		{
-			UpdateInfo();
-		}
+		OnUiThread(UpdateInfo);
 	}
 
 	private void UpdateInfo()

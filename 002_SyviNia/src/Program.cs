@@ -270,7 +270,10 @@ namespace SyviNia
             {
                 para.Parent = this;
                 para.MoveAble = false;
-                _LcdTextBoxList.Add(para);
+                lock (_LcdTextBoxList)
+                {
+                    _LcdTextBoxList.Add(para);
+                }
             }
         }
         public void AddPara(List<LcdTextBox> paralist)
@@ -281,7 +284,10 @@ namespace SyviNia
                 {
                     para.Parent = this;
                     para.MoveAble = false;
-                    _LcdTextBoxList.Add(para);
+                    lock (_LcdTextBoxList)
+                    {
+                        _LcdTextBoxList.Add(para);
+                    }
                 }
             }
         }
@@ -293,7 +299,10 @@ namespace SyviNia
         {
             if (para != null)
             {
-                _LcdTextBoxList.Remove(para);
+                lock (_LcdTextBoxList)
+                {
+                    _LcdTextBoxList.Remove(para);
+                }
             }
         }
         public void RemovePara(List<LcdTextBox> paralist)
@@ -302,7 +311,10 @@ namespace SyviNia
             {
                 foreach (LcdTextBox para in paralist)
                 {
-                    _LcdTextBoxList.Remove(para);
+                    lock (_LcdTextBoxList)
+                    {
+                        _LcdTextBoxList.Remove(para);
+                    }
                 }
             }
         }
@@ -460,6 +472,9 @@ namespace SyviNia
 
             if (_LcdTextBoxList != null)
             {
+                // Locked, as AddPara and RemovePara lock it, since frames are composed off the UI
+                // thread while labels are added and removed on it.
+                lock (_LcdTextBoxList)
                 foreach (LcdTextBox textbox in _LcdTextBoxList)
                 {
                     SizeF s;
