@@ -111,6 +111,8 @@ namespace LibreHardwareMonitor.Hardware
     /// </summary>
     internal class Memory : Hardware
     {
+        private Dictionary<string, float> info = new Dictionary<string, float>();
+
         public Memory() : base("Generic Memory", HardwareType.Memory)
         {
             Add(new Sensor("Memory", SensorType.Load, () => Percent(Info("MemTotal") - Info("MemAvailable"), Info("MemTotal"))));
@@ -124,12 +126,20 @@ namespace LibreHardwareMonitor.Hardware
         }
 
         /// <summary>
-        /// A /proc/meminfo value in kB, such as "MemTotal:  16318496 kB".
+        /// Reads /proc/meminfo once for all three sensors: lines such as "MemTotal:  16318496 kB".
         /// </summary>
-        private static float Info(string key)
+        public override void Update()
         {
-            string line = Computer.ReadLines("/proc/meminfo").First(l => l.StartsWith(key + ":"));
-            return float.Parse(line.Substring(key.Length + 1).Trim().Split(' ')[0], CultureInfo.InvariantCulture);
+            info = Computer.ReadLines("/proc/meminfo").Select(l => l.Split(new[] { ':', ' ' }, StringSplitOptions.RemoveEmptyEntries)).Where(f => f.Length > 1).ToDictionary(f => f[0], f => float.Parse(f[1], CultureInfo.InvariantCulture));
+            base.Update();
+        }
+
+        /// <summary>
+        /// A /proc/meminfo value in kB, as read at the last update.
+        /// </summary>
+        private float Info(string key)
+        {
+            return info[key];
         }
     }
 
@@ -139,9 +149,12 @@ namespace LibreHardwareMonitor.Hardware
     /// </summary>
     internal class Storage : Hardware
     {
-        public Storage(string device, string mountPoint) : base(DiskName(device), HardwareType.Storage)
+        public Storage(string device, string mountPoint) : this(DiskDirectory(device), device, mountPoint)
         {
-            string disk = Directory.GetDirectories("/sys/block").FirstOrDefault(d => Path.GetFileName(d) == device || Directory.Exists(Path.Combine(d, device))) ?? Path.Combine("/sys/class/block", device);
+        }
+
+        private Storage(string disk, string device, string mountPoint) : base(DiskName(disk, device), HardwareType.Storage)
+        {
             string deviceDir = Path.Combine(disk, "device");
             if (Directory.Exists(deviceDir))
             {
@@ -158,10 +171,18 @@ namespace LibreHardwareMonitor.Hardware
             }));
         }
 
-        private static string DiskName(string device)
+        /// <summary>
+        /// The disk's folder under /sys/block: the device's own, or for a partition its disk's.
+        /// </summary>
+        private static string DiskDirectory(string device)
         {
-            string model = Directory.GetDirectories("/sys/block").Where(d => Path.GetFileName(d) == device || Directory.Exists(Path.Combine(d, device))).Select(d => Computer.ReadText(Path.Combine(d, "device", "model"))).FirstOrDefault(m => !string.IsNullOrEmpty(m));
-            return model ?? device;
+            return Directory.GetDirectories("/sys/block").FirstOrDefault(d => Path.GetFileName(d) == device || Directory.Exists(Path.Combine(d, device))) ?? Path.Combine("/sys/class/block", device);
+        }
+
+        private static string DiskName(string disk, string device)
+        {
+            string model = Computer.ReadText(Path.Combine(disk, "device", "model"));
+            return string.IsNullOrEmpty(model) ? device : model;
         }
     }
 
