@@ -108,6 +108,12 @@ namespace Monitor.Tests
             Assert.Single(board.Controls);
             chip.RaiseRemoved(voltage);
             Assert.Empty(board.Voltages);
+
+            // Assigned again, the board keeps no earlier sensor and counts each new one once.
+            board.Hardware = new FakeHardware(chip);
+            Assert.Empty(board.Temperatures);
+            chip.RaiseAdded(voltage);
+            Assert.Single(board.Voltages);
         }
 
         private class FakeSensor : ISensor

@@ -120,7 +120,7 @@ namespace SyviNia
                         msg = "SDK mutex locked.";
                         break;
                     default:
-                        msg = "Error code 0x%X" + error.ToString();
+                        msg = "Error code 0x" + error.ToString("X");
                         break;
                 }
                 MessageBox.Show(msg, "CPUID SDK Error");
@@ -340,16 +340,16 @@ namespace SyviNia
 
                 // Only the first returned instance is used. The value stays 0 when the query
                 // returns nothing.
-                mos = new ManagementObjectSearcher(@"root\WMI",
-                    "SELECT * FROM MSAcpi_ThermalZoneTemperature");
+                mos = new ManagementObjectSearcher(@"root\CIMV2",
+                    "SELECT * FROM Win32_Fan");
 
-                // 获取风扇速度，CurrentFanSpeed，即为此次需要获取的风扇速度
+                // 获取风扇速度，DesiredSpeed，即为此次需要获取的风扇速度
                 foreach (ManagementBaseObject mo in mos.Get())
                 {
                     try
                     {
                         // 获取风扇转速值
-                        result = (int)(mo["CurrentFanSpeed"] ?? -1);
+                        result = Convert.ToInt32(mo["DesiredSpeed"] ?? -1);
                         break;
                     }
                     catch (Exception ex)

@@ -44,11 +44,15 @@ namespace SyviNia
         private void SensorInit(IHardware hardware)
         {
             // The lists are created once and then kept, so a later hardware assignment reuses the
-            // same list instances.
+            // same list instances, emptied of the earlier board's sensors.
             if (_voltages == null) _voltages = new List<ISensor>();
             if (_temperatures == null) _temperatures = new List<ISensor>();
             if (_fans == null) _fans = new List<ISensor>();
             if (_controls == null) _controls = new List<ISensor>();
+            _voltages.Clear();
+            _temperatures.Clear();
+            _fans.Clear();
+            _controls.Clear();
 
             foreach (IHardware hw in hardware.SubHardware)
             {
@@ -111,6 +115,16 @@ namespace SyviNia
             // The value must not be null, because SensorInit reads its SubHardware.
             set
             {
+                // The earlier board's sub-components are let go before the new board's are
+                // subscribed.
+                if (_hardware != null)
+                {
+                    foreach (IHardware hw in _hardware.SubHardware)
+                    {
+                        hw.SensorAdded -= OnMotherSensorAdded;
+                        hw.SensorRemoved -= OnMotherSensorRemoved;
+                    }
+                }
                 _hardware = value;
                 SensorInit(_hardware);
             }

@@ -489,6 +489,7 @@ namespace SyviNia
                             Y = textbox.LocationBase.Y + textbox.Margin.Top,
                         };
                         g.DrawString(textbox.Text, textbox.Font, brush, point);
+                        brush.Dispose();
 
 
                         s = g.MeasureString(textbox.Text, textbox.Font);
@@ -503,6 +504,7 @@ namespace SyviNia
 
                         brush = new SolidBrush(textbox.TitleColor);
                         g.DrawString(textbox.TitleText, textbox.TitleFont, brush, point);
+                        brush.Dispose();
                     }
                 }
             }
@@ -543,6 +545,22 @@ namespace SyviNia
             {
                 e.Graphics.DrawImage(_LcdBmp, 0, 0, Width, Height);
             }
+        }
+
+        /// <summary>
+        /// The frames stop with the control, so nothing more is composed or sent to the LCD.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _BackUpdateTimer?.Dispose();
+                if (_BackImage != null)
+                {
+                    ImageAnimator.StopAnimate(_BackImage, OnBackFrameChanged);
+                }
+            }
+            base.Dispose(disposing);
         }
     }
 
