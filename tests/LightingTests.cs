@@ -1,4 +1,8 @@
+using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Monitor.Forms;
 using Monitor.Properties;
@@ -13,7 +17,7 @@ namespace Monitor.Tests
             LightingEffectsUserControl page = new LightingEffectsUserControl();
             form.Controls.Add(page);
             form.Show();
-            Application.DoEvents();
+            TestHost.DoEvents();
             return page;
         }
 
@@ -37,6 +41,13 @@ namespace Monitor.Tests
                 Assert.Equal(5, Settings.Default.LEBPLSelectedButtonIndex);
                 Assert.Equal(1, Settings.Default.LEBPRSelectedButtonIndex);
                 Assert.Equal(1, Settings.Default.LEBPFSelectedButtonIndex);
+
+                // Only the UI thread draws the preview, so nothing changes it while that thread
+                // sleeps.
+                Panel preview = TestHost.Get<Panel>(page, "LEBFanPanel2");
+                Image shown = preview.BackgroundImage;
+                Thread.Sleep(200);
+                Assert.Same(shown, preview.BackgroundImage);
 
                 int first = TestHost.WaitFor(() => TestHost.Get<int>(page, "angle"));
                 int second = TestHost.WaitFor(() => TestHost.Get<int>(page, "angle") != first ? TestHost.Get<int>(page, "angle") : 0);
@@ -96,12 +107,38 @@ namespace Monitor.Tests
                 LightingEffectsUserControl page = ShowPage(form);
                 Assert.Equal("RedButton", TestHost.Get<System.WeakReference<Button>>(page, "selectedButtonRef").TryGetTarget(out Button colour) ? colour.Name : null);
                 Assert.Equal("AnticlockwiseButton", TestHost.Get<System.WeakReference<Button>>(page, "selectedCircleButtonRef").TryGetTarget(out Button direction) ? direction.Name : null);
-                Assert.NotNull(TestHost.Get<System.Threading.Timer>(page, "Imagetimer"));
+                Assert.NotNull(TestHost.Get<System.Windows.Forms.Timer>(page, "Imagetimer"));
                 Assert.Equal(bright, TestHost.Get<Button>(page, "LightBrightButton").Location);
                 Assert.Equal(speed, TestHost.Get<Button>(page, "LightSpeedButton").Location);
                 Assert.True(TestHost.Get<int>(page, "speedAngle") > 8);
                 TestHost.Click(page, "FanOffButton");
             }
+        }
+
+        [Fact]
+        public void OnBeforeAnyColourTurnsThePreviewUntilThePageIsDisposed()
+        {
+            Form form = new Form();
+            LightingEffectsUserControl page = new LightingEffectsUserControl();
+            form.Controls.Add(page);
+            Panel preview = TestHost.Get<Panel>(page, "LEBFanPanel2");
+            Image shown = preview.BackgroundImage;
+            // Not shown yet, so no colour has been chosen.
+            TestHost.Click(page, "FanOnButton");
+            TestHost.WaitFor(() => preview.BackgroundImage != shown);
+            form.Show();
+            TestHost.DoEvents();
+
+            form.Dispose();
+            shown = preview.BackgroundImage;
+            DateTime end = DateTime.Now.AddMilliseconds(300);
+            while (DateTime.Now < end)
+            {
+                TestHost.DoEvents();
+            }
+            Assert.Same(shown, preview.BackgroundImage);
+            Delegate languageChanged = (Delegate)typeof(LangUtil).GetField("LanguageChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.DoesNotContain(page, languageChanged?.GetInvocationList().Select(d => d.Target) ?? Enumerable.Empty<object>());
         }
     }
 }

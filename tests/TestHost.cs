@@ -50,7 +50,7 @@ namespace Monitor.Tests
             StartHardware();
             LaunchForm form = new LaunchForm();
             form.Show();
-            Application.DoEvents();
+            DoEvents();
             return form;
         }
 
@@ -65,7 +65,7 @@ namespace Monitor.Tests
                     return value;
                 }
                 Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
+                DoEvents();
                 Thread.Sleep(20);
             }
         }
@@ -94,12 +94,31 @@ namespace Monitor.Tests
         }
 
         /// <summary>
+        /// Runs the message loop for a moment. Under Mono, Application.DoEvents does not return
+        /// while the lighting preview turns, so a loop that a timer ends stands in for it.
+        /// </summary>
+        public static void DoEvents()
+        {
+            ApplicationContext context = new ApplicationContext();
+            using (System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 10 })
+            {
+                stop.Tick += (sender, e) =>
+                {
+                    stop.Stop();
+                    context.ExitThread();
+                };
+                stop.Start();
+                Application.Run(context);
+            }
+        }
+
+        /// <summary>
         /// Raises the control's Click as a user's click does, also on a page that is hidden.
         /// </summary>
         public static void Click(object owner, params string[] names)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(owner, names), new object[] { EventArgs.Empty });
-            Application.DoEvents();
+            DoEvents();
         }
     }
 }

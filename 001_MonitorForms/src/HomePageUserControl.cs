@@ -264,6 +264,11 @@ namespace Monitor.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BratatoHardware.PropertyChanged -= BratatoHardware_PropertyChanged;
+                LangUtil.LanguageChanged -= OnLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -59,6 +59,8 @@ namespace Monitor.Forms
 
             LEBPButton34Location = null;
 
+            LEBPFSelectedButtonIndex = 0;
+
             LEBPRSelectedButtonIndex = 0;
 
             LEBPLSelectedButtonIndex = 0;

@@ -43,9 +43,10 @@ public class LightingEffectsUserControl : UserControl
 
 	/// <summary>
 	/// A null timer means the animation is stopped. StartFan does nothing while a timer exists, so
-	/// repeated On clicks never create a second one.
+	/// repeated On clicks never create a second one. Its ticks run on the UI thread, which owns
+	/// the panel that they draw.
 	/// </summary>
-	private System.Threading.Timer Imagetimer;
+	private System.Windows.Forms.Timer Imagetimer;
 
 	/// <summary>
 	/// 1 while a tick is drawing. A tick that comes meanwhile is dropped, so slow frames never
@@ -147,6 +148,8 @@ public class LightingEffectsUserControl : UserControl
 		// 928x756.
 		base.Dock = DockStyle.Fill;
 		modelRef = new WeakReference<LEModel>(model);
+		// The designer shows the Colorfull image, which the fan turns until a colour is chosen.
+		image = LEBFanPanel2.BackgroundImage;
 	}
 
 	/// <summary>
@@ -242,19 +245,19 @@ public class LightingEffectsUserControl : UserControl
 	}
 
 	/// <summary>
-	/// A due time of 0 draws the first frame at once, then every 33 ms, which is about 30 frames a
-	/// second.
+	/// A frame every 33 ms, which is about 30 frames a second.
 	/// </summary>
 	private void StartFan()
 	{
 		if (Imagetimer == null)
 		{
-			Imagetimer = new System.Threading.Timer(TimerTick, null, 0, 33);
+			Imagetimer = new System.Windows.Forms.Timer { Interval = 33 };
+			Imagetimer.Tick += TimerTick;
+			Imagetimer.Start();
 		}
 	}
 
 	/// <summary>
-	/// Dispose does not wait, so a tick already in progress may still finish after this returns.
 	/// Setting the field to null lets StartFan create a new timer.
 	/// </summary>
 	private void StopFan()
@@ -264,9 +267,9 @@ public class LightingEffectsUserControl : UserControl
 	}
 
 	/// <summary>
-	/// Called by Imagetimer on each period, not from a UI event.
+	/// Called by Imagetimer on each period.
 	/// </summary>
-	private void TimerTick(object state)
+	private void TimerTick(object sender, EventArgs e)
 	{
 		if (System.Threading.Interlocked.Exchange(ref ticking, 1) == 1)
 		{
@@ -284,9 +287,6 @@ public class LightingEffectsUserControl : UserControl
 
 	private void DrawTick()
 	{
-		// image stays null until a colour button is clicked, because the designer only sets the
-		// panel's BackgroundImage. Turning the fan on before choosing a colour stops the timer on
-		// the first tick.
 		if (image == null)
 		{
 			StopFan();
@@ -803,6 +803,11 @@ public class LightingEffectsUserControl : UserControl
 
 	protected override void Dispose(bool disposing)
 	{
+		if (disposing)
+		{
+			StopFan();
+			LangUtil.LanguageChanged -= OnLanguageChanged;
+		}
 		if (disposing && components != null)
 		{
 			components.Dispose();

@@ -66,7 +66,17 @@ namespace Monitor.Forms
             {
                 if (p.Id != currentProc.Id)
                 {
-                    p.Kill();
+                    // A copy that has already exited, or that this user may not end, is left.
+                    try
+                    {
+                        p.Kill();
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
             }
             return true;

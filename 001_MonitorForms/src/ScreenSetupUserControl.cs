@@ -229,6 +229,11 @@ public class ScreenSetupUserControl : UserControl
 
 	protected override void Dispose(bool disposing)
 	{
+		if (disposing)
+		{
+			BratatoHardware.PropertyChanged -= BratatoHardware_PropertyChanged;
+			LangUtil.LanguageChanged -= OnLanguageChanged;
+		}
 		if (disposing && components != null)
 		{
 			components.Dispose();

@@ -6,6 +6,10 @@ namespace Monitor.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                LangUtil.LanguageChanged -= OnLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

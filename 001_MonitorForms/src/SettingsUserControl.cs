@@ -172,7 +172,7 @@ namespace Monitor.Forms
                     {
                         // If the Run key is absent, OpenSubKey returns null, and the exception
                         // that follows is handled by the catch below.
-                        RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
+                        using RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
                         // An existing entry is left unchanged, and no message is shown.
                         if (dReg.GetValue(appName) == null)
                         {
@@ -195,7 +195,7 @@ namespace Monitor.Forms
                 {
                     try
                     {
-                        RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
+                        using RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
                         if (dReg.GetValue(appName) != null)
                         {
                             dReg.DeleteValue(appName, false);
@@ -216,7 +216,7 @@ namespace Monitor.Forms
         /// </summary>
         public bool IsAppAutoRun()
         {
-            RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
+            using RegistryKey dReg = Registry.CurrentUser.OpenSubKey(runKey, true);
 
             if (dReg.GetValue(appName) == null)
             {

@@ -6,6 +6,11 @@ namespace Monitor.Forms.Home
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SyviNia.BratatoHardware.PropertyChanged -= BratatoHardware_PropertyChanged;
+                LangUtil.LanguageChanged -= OnLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -13,6 +13,11 @@ namespace Monitor.Forms.Home
 		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				SyviNia.BratatoHardware.PropertyChanged -= this.BratatoHardware_PropertyChanged;
+				LangUtil.LanguageChanged -= this.OnLanguageChanged;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
