@@ -49,12 +49,6 @@ public class LightingEffectsUserControl : UserControl
 	private System.Windows.Forms.Timer Imagetimer;
 
 	/// <summary>
-	/// 1 while a tick is drawing. A tick that comes meanwhile is dropped, so slow frames never
-	/// overlap and never dispose the same frame twice.
-	/// </summary>
-	private int ticking;
-
-	/// <summary>
 	/// Rotation of the preview in degrees, kept between 0 and 360 by TimerTick.
 	/// </summary>
 	private int angle;
@@ -267,25 +261,9 @@ public class LightingEffectsUserControl : UserControl
 	}
 
 	/// <summary>
-	/// Called by Imagetimer on each period.
+	/// Called by Imagetimer on each period, on the UI thread, so one tick never overlaps another.
 	/// </summary>
 	private void TimerTick(object sender, EventArgs e)
-	{
-		if (System.Threading.Interlocked.Exchange(ref ticking, 1) == 1)
-		{
-			return;
-		}
-		try
-		{
-			DrawTick();
-		}
-		finally
-		{
-			ticking = 0;
-		}
-	}
-
-	private void DrawTick()
 	{
 		if (image == null)
 		{
