@@ -21,12 +21,12 @@ namespace Monitor.Tests
             return page;
         }
 
-        private static void Drag(LightingEffectsUserControl page, string knob, string handlers, int dx)
+        private static void Drag(LightingEffectsUserControl page, string knob, int dx)
         {
             Button button = TestHost.Get<Button>(page, knob);
-            TestHost.Call(page, handlers + "_MouseDown", button, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            TestHost.Call(page, handlers + "_MouseMove", button, new MouseEventArgs(MouseButtons.Left, 0, 5 + dx, 9, 0));
-            TestHost.Call(page, handlers + "_MouseUp", button, new MouseEventArgs(MouseButtons.Left, 1, 5 + dx, 9, 0));
+            TestHost.Call(page, knob + "_MouseDown", button, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            TestHost.Call(page, knob + "_MouseMove", button, new MouseEventArgs(MouseButtons.Left, 0, 5 + dx, 9, 0));
+            TestHost.Call(page, knob + "_MouseUp", button, new MouseEventArgs(MouseButtons.Left, 1, 5 + dx, 9, 0));
         }
 
         [Fact]
@@ -67,16 +67,16 @@ namespace Monitor.Tests
                 PictureBox slider = TestHost.Get<PictureBox>(page, "LightSpeedSlider");
                 int y = knob.Top;
 
-                Drag(page, "LightSpeedButton", "LEBPButton34", -1000);
+                Drag(page, "LightSpeedButton", -1000);
                 Assert.Equal(new Point(slider.Left, y), knob.Location);
                 Assert.Equal(8, TestHost.Get<int>(page, "speedAngle"));
 
-                Drag(page, "LightSpeedButton", "LEBPButton34", 100);
+                Drag(page, "LightSpeedButton", 100);
                 int slow = TestHost.Get<int>(page, "speedAngle");
-                Drag(page, "LightSpeedButton", "LEBPButton34", 100);
+                Drag(page, "LightSpeedButton", 100);
                 Assert.True(TestHost.Get<int>(page, "speedAngle") > slow);
 
-                Drag(page, "LightSpeedButton", "LEBPButton34", 1000);
+                Drag(page, "LightSpeedButton", 1000);
                 Assert.Equal(new Point(slider.Right - knob.Width, y), knob.Location);
                 Assert.Equal(64, TestHost.Get<int>(page, "speedAngle"));
                 Assert.Equal(knob.Location, Settings.Default.LEBPButton34Location);
@@ -94,8 +94,8 @@ namespace Monitor.Tests
                 TestHost.Click(page, "RedButton");
                 TestHost.Click(page, "AnticlockwiseButton");
                 TestHost.Click(page, "FanOnButton");
-                Drag(page, "LightBrightButton", "LEBPButton42", 120);
-                Drag(page, "LightSpeedButton", "LEBPButton34", 200);
+                Drag(page, "LightBrightButton", 120);
+                Drag(page, "LightSpeedButton", 200);
                 bright = TestHost.Get<Button>(page, "LightBrightButton").Location;
                 speed = TestHost.Get<Button>(page, "LightSpeedButton").Location;
                 // Stops the turning without saving Off.

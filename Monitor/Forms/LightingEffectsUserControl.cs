@@ -169,7 +169,7 @@ public class LightingEffectsUserControl : UserControl
 		LangUtil.LanguageChanged += OnLanguageChanged;
 		// Restores what the model loaded, through the same handlers as the clicks. The colour
 		// comes first, since the fan needs its image to turn.
-		EventHandler[] colourHandlers = { LBPButton11_Click, LBPButton12_Click, LBPButton13_Click, LBPButton14_Click, LBPButton15_Click, LBPButton21_Click, LBPButton22_Click, LBPButton23_Click, LBPButton24_Click, LBPButton25_Click };
+		EventHandler[] colourHandlers = { ColorfullButton_Click, GreenButton_Click, OrangeButton_Click, DeepPurpleButton_Click, WhiteButton_Click, RedButton_Click, DeepBlueButton_Click, BlueButton_Click, YellowButton_Click, LightPurpleButton_Click };
 		int colourIndex = model.LEBPLSelectedButtonIndex;
 		if (colourIndex >= 0 && colourIndex < colourHandlers.Length)
 		{
@@ -177,19 +177,19 @@ public class LightingEffectsUserControl : UserControl
 		}
 		if (model.LEBPRSelectedButtonIndex == 1)
 		{
-			LBPButton32_Click(this, EventArgs.Empty);
+			AnticlockwiseButton_Click(this, EventArgs.Empty);
 		}
 		else
 		{
-			LBPButton31_Click(this, EventArgs.Empty);
+			ClockwiseButton_Click(this, EventArgs.Empty);
 		}
 		if (model.LEBPFSelectedButtonIndex == 1)
 		{
-			LEBPButton31_Click(isFan: true);
+			FanOnButton_Click(isFan: true);
 		}
 		else
 		{
-			LEBPButton30_Click(isFan: true);
+			FanOffButton_Click(isFan: true);
 		}
 		if (model.LEBPButton42Location is Point brightLocation)
 		{
@@ -328,7 +328,7 @@ public class LightingEffectsUserControl : UserControl
 	/// DeepPurple 3, White 4, Red 5, DeepBlue 6, Blue 7, Yellow 8, LightPurple 9. This is the left
 	/// column top to bottom, then the right column top to bottom.
 	/// </summary>
-	private void LBPButton11_Click(object sender, EventArgs e)
+	private void ColorfullButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		// Clicking the colour that is already selected (matched by Name) does nothing and writes
@@ -363,7 +363,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton12_Click(object sender, EventArgs e)
+	private void GreenButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == GreenButton.Name)
@@ -391,7 +391,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton13_Click(object sender, EventArgs e)
+	private void OrangeButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == OrangeButton.Name)
@@ -419,7 +419,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton14_Click(object sender, EventArgs e)
+	private void DeepPurpleButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == DeepPurpleButton.Name)
@@ -447,7 +447,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton15_Click(object sender, EventArgs e)
+	private void WhiteButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == WhiteButton.Name)
@@ -475,7 +475,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton21_Click(object sender, EventArgs e)
+	private void RedButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == RedButton.Name)
@@ -503,7 +503,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton22_Click(object sender, EventArgs e)
+	private void DeepBlueButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == DeepBlueButton.Name)
@@ -531,7 +531,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton23_Click(object sender, EventArgs e)
+	private void BlueButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == BlueButton.Name)
@@ -559,7 +559,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton24_Click(object sender, EventArgs e)
+	private void YellowButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == YellowButton.Name)
@@ -587,7 +587,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton25_Click(object sender, EventArgs e)
+	private void LightPurpleButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == LightPurpleButton.Name)
@@ -615,7 +615,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton31_Click(object sender, EventArgs e)
+	private void ClockwiseButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		// Direction index sent to the model: 0 clockwise, 1 anticlockwise. TimerTick reads these
@@ -634,7 +634,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LBPButton32_Click(object sender, EventArgs e)
+	private void AnticlockwiseButton_Click(object sender, EventArgs e)
 	{
 		Button target;
 		if (selectedCircleButtonRef != null && selectedCircleButtonRef.TryGetTarget(out target) && target != null && target.Name == AnticlockwiseButton.Name)
@@ -651,7 +651,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton42_MouseDown(object sender, MouseEventArgs e)
+	private void LightBrightButton_MouseDown(object sender, MouseEventArgs e)
 	{
 		if (e.Button == MouseButtons.Left)
 		{
@@ -659,7 +659,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton42_MouseMove(object sender, MouseEventArgs e)
+	private void LightBrightButton_MouseMove(object sender, MouseEventArgs e)
 	{
 		MoveKnob(LightBrightButton, LightBrightSlider, e);
 	}
@@ -678,7 +678,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton42_MouseUp(object sender, MouseEventArgs e)
+	private void LightBrightButton_MouseUp(object sender, MouseEventArgs e)
 	{
 		moveLocation = null;
 		LEModel target;
@@ -690,7 +690,7 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton34_MouseDown(object sender, MouseEventArgs e)
+	private void LightSpeedButton_MouseDown(object sender, MouseEventArgs e)
 	{
 		if (e.Button == MouseButtons.Left)
 		{
@@ -698,12 +698,12 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton34_MouseMove(object sender, MouseEventArgs e)
+	private void LightSpeedButton_MouseMove(object sender, MouseEventArgs e)
 	{
 		MoveKnob(LightSpeedButton, LightSpeedSlider, e);
 	}
 
-	private void LEBPButton34_MouseUp(object sender, MouseEventArgs e)
+	private void LightSpeedButton_MouseUp(object sender, MouseEventArgs e)
 	{
 		moveLocation = null;
 		// The knob location is written to the model before ResetSpeedAngle is called with
@@ -720,16 +720,16 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton30_Click(object sender, EventArgs e)
+	private void FanOffButton_Click(object sender, EventArgs e)
 	{
-		LEBPButton30_Click();
+		FanOffButton_Click();
 	}
 
 	/// <summary>
 	/// Fan index sent to the model: 0 off, 1 on. Passing isFan false changes the buttons and the
 	/// model without stopping the animation.
 	/// </summary>
-	private void LEBPButton30_Click(bool isFan = true)
+	private void FanOffButton_Click(bool isFan = true)
 	{
 		Button target;
 		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out target) && target != null && target.Name == FanOffButton.Name)
@@ -750,15 +750,15 @@ public class LightingEffectsUserControl : UserControl
 		}
 	}
 
-	private void LEBPButton31_Click(object sender, EventArgs e)
+	private void FanOnButton_Click(object sender, EventArgs e)
 	{
-		LEBPButton31_Click();
+		FanOnButton_Click();
 	}
 
 	/// <summary>
 	/// Passing isFan false changes the buttons and the model without starting the animation.
 	/// </summary>
-	private void LEBPButton31_Click(bool isFan = true)
+	private void FanOnButton_Click(bool isFan = true)
 	{
 		Button target;
 		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out target) && target != null && target.Name == FanOnButton.Name)
@@ -924,7 +924,7 @@ public class LightingEffectsUserControl : UserControl
 		FanOnButton.TabStop = false;
 		FanOnButton.Text = "on";
 		FanOnButton.UseVisualStyleBackColor = true;
-		FanOnButton.Click += LEBPButton31_Click;
+		FanOnButton.Click += FanOnButton_Click;
 		FanOffButton.BackgroundImage = Resources.Lanuch_LanLeftButtonSelected_364x124;
 		FanOffButton.BackgroundImageLayout = ImageLayout.Stretch;
 		FanOffButton.FlatAppearance.BorderSize = 0;
@@ -938,7 +938,7 @@ public class LightingEffectsUserControl : UserControl
 		FanOffButton.TabStop = false;
 		FanOffButton.Text = "off";
 		FanOffButton.UseVisualStyleBackColor = true;
-		FanOffButton.Click += LEBPButton30_Click;
+		FanOffButton.Click += FanOffButton_Click;
 		LEBCTPictureBox25.BackColor = Color.Transparent;
 		LEBCTPictureBox25.Image = Resources.Light_BottomLeft_LightPurpleTipsImage_32x32;
 		LEBCTPictureBox25.Location = new Point(284, 269);
@@ -1029,9 +1029,9 @@ public class LightingEffectsUserControl : UserControl
 		LightSpeedButton.TabIndex = 23;
 		LightSpeedButton.TabStop = false;
 		LightSpeedButton.UseVisualStyleBackColor = true;
-		LightSpeedButton.MouseDown += LEBPButton34_MouseDown;
-		LightSpeedButton.MouseMove += LEBPButton34_MouseMove;
-		LightSpeedButton.MouseUp += LEBPButton34_MouseUp;
+		LightSpeedButton.MouseDown += LightSpeedButton_MouseDown;
+		LightSpeedButton.MouseMove += LightSpeedButton_MouseMove;
+		LightSpeedButton.MouseUp += LightSpeedButton_MouseUp;
 		LightBrightButton.BackgroundImage = Resources.Light_Bottom_SliderIndicator_96x96;
 		LightBrightButton.BackgroundImageLayout = ImageLayout.Stretch;
 		LightBrightButton.FlatAppearance.BorderSize = 0;
@@ -1042,9 +1042,9 @@ public class LightingEffectsUserControl : UserControl
 		LightBrightButton.TabIndex = 22;
 		LightBrightButton.TabStop = false;
 		LightBrightButton.UseVisualStyleBackColor = true;
-		LightBrightButton.MouseDown += LEBPButton42_MouseDown;
-		LightBrightButton.MouseMove += LEBPButton42_MouseMove;
-		LightBrightButton.MouseUp += LEBPButton42_MouseUp;
+		LightBrightButton.MouseDown += LightBrightButton_MouseDown;
+		LightBrightButton.MouseMove += LightBrightButton_MouseMove;
+		LightBrightButton.MouseUp += LightBrightButton_MouseUp;
 		AnticlockwiseButton.BackgroundImage = Resources.Lanuch_LanRightButtonNormal_364x124;
 		AnticlockwiseButton.BackgroundImageLayout = ImageLayout.Stretch;
 		AnticlockwiseButton.FlatAppearance.BorderSize = 0;
@@ -1058,7 +1058,7 @@ public class LightingEffectsUserControl : UserControl
 		AnticlockwiseButton.TabStop = false;
 		AnticlockwiseButton.Text = "Anticlockwise";
 		AnticlockwiseButton.UseVisualStyleBackColor = true;
-		AnticlockwiseButton.Click += LBPButton32_Click;
+		AnticlockwiseButton.Click += AnticlockwiseButton_Click;
 		ClockwiseButton.BackgroundImage = Resources.Lanuch_LanLeftButtonSelected_364x124;
 		ClockwiseButton.BackgroundImageLayout = ImageLayout.Stretch;
 		ClockwiseButton.FlatAppearance.BorderSize = 0;
@@ -1072,7 +1072,7 @@ public class LightingEffectsUserControl : UserControl
 		ClockwiseButton.TabStop = false;
 		ClockwiseButton.Text = "Clockwise";
 		ClockwiseButton.UseVisualStyleBackColor = true;
-		ClockwiseButton.Click += LBPButton31_Click;
+		ClockwiseButton.Click += ClockwiseButton_Click;
 		LightSpeedSlider.BackgroundImage = Resources.Light_Bottom_SliderBG_1680x124;
 		LightSpeedSlider.BackgroundImageLayout = ImageLayout.Stretch;
 		LightSpeedSlider.Location = new Point(458, 173);
@@ -1134,7 +1134,7 @@ public class LightingEffectsUserControl : UserControl
 		LightPurpleButton.TabStop = false;
 		LightPurpleButton.Text = "Light Purple";
 		LightPurpleButton.UseVisualStyleBackColor = false;
-		LightPurpleButton.Click += LBPButton25_Click;
+		LightPurpleButton.Click += LightPurpleButton_Click;
 		YellowButton.BackColor = Color.Transparent;
 		YellowButton.BackgroundImage = Resources.Light_BottomButton_RightMiddle_BottomNormal_640x248;
 		YellowButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1150,7 +1150,7 @@ public class LightingEffectsUserControl : UserControl
 		YellowButton.TabStop = false;
 		YellowButton.Text = "Yellow";
 		YellowButton.UseVisualStyleBackColor = false;
-		YellowButton.Click += LBPButton24_Click;
+		YellowButton.Click += YellowButton_Click;
 		BlueButton.BackColor = Color.Transparent;
 		BlueButton.BackgroundImage = Resources.Light_BottomButton_RightMiddle_BottomNormal_640x248;
 		BlueButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1166,7 +1166,7 @@ public class LightingEffectsUserControl : UserControl
 		BlueButton.TabStop = false;
 		BlueButton.Text = "Blue";
 		BlueButton.UseVisualStyleBackColor = false;
-		BlueButton.Click += LBPButton23_Click;
+		BlueButton.Click += BlueButton_Click;
 		DeepBlueButton.BackColor = Color.Transparent;
 		DeepBlueButton.BackgroundImage = Resources.Light_BottomButton_RightMiddle_BottomNormal_640x248;
 		DeepBlueButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1182,7 +1182,7 @@ public class LightingEffectsUserControl : UserControl
 		DeepBlueButton.TabStop = false;
 		DeepBlueButton.Text = "Deep Blue";
 		DeepBlueButton.UseVisualStyleBackColor = false;
-		DeepBlueButton.Click += LBPButton22_Click;
+		DeepBlueButton.Click += DeepBlueButton_Click;
 		RedButton.BackColor = Color.Transparent;
 		RedButton.BackgroundImage = Resources.Light_BottomButton_RightTop_BottomNormal_640x248;
 		RedButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1198,7 +1198,7 @@ public class LightingEffectsUserControl : UserControl
 		RedButton.TabStop = false;
 		RedButton.Text = "Red";
 		RedButton.UseVisualStyleBackColor = false;
-		RedButton.Click += LBPButton21_Click;
+		RedButton.Click += RedButton_Click;
 		WhiteButton.BackColor = Color.Transparent;
 		WhiteButton.BackgroundImage = Resources.Light_BottomButton_LeftBottom_Normal_640x248;
 		WhiteButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1214,7 +1214,7 @@ public class LightingEffectsUserControl : UserControl
 		WhiteButton.TabStop = false;
 		WhiteButton.Text = "White";
 		WhiteButton.UseVisualStyleBackColor = false;
-		WhiteButton.Click += LBPButton15_Click;
+		WhiteButton.Click += WhiteButton_Click;
 		DeepPurpleButton.BackColor = Color.Transparent;
 		DeepPurpleButton.BackgroundImage = Resources.Light_BottomButton_LeftMiddle_BottomNormal_640x248;
 		DeepPurpleButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1230,7 +1230,7 @@ public class LightingEffectsUserControl : UserControl
 		DeepPurpleButton.TabStop = false;
 		DeepPurpleButton.Text = "Deep Purple";
 		DeepPurpleButton.UseVisualStyleBackColor = false;
-		DeepPurpleButton.Click += LBPButton14_Click;
+		DeepPurpleButton.Click += DeepPurpleButton_Click;
 		OrangeButton.BackColor = Color.Transparent;
 		OrangeButton.BackgroundImage = Resources.Light_BottomButton_LeftMiddle_BottomNormal_640x248;
 		OrangeButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1246,7 +1246,7 @@ public class LightingEffectsUserControl : UserControl
 		OrangeButton.TabStop = false;
 		OrangeButton.Text = "Orange";
 		OrangeButton.UseVisualStyleBackColor = false;
-		OrangeButton.Click += LBPButton13_Click;
+		OrangeButton.Click += OrangeButton_Click;
 		GreenButton.BackColor = Color.Transparent;
 		GreenButton.BackgroundImage = Resources.Light_BottomButton_LeftMiddle_BottomNormal_640x248;
 		GreenButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1262,7 +1262,7 @@ public class LightingEffectsUserControl : UserControl
 		GreenButton.TabStop = false;
 		GreenButton.Text = "Green";
 		GreenButton.UseVisualStyleBackColor = false;
-		GreenButton.Click += LBPButton12_Click;
+		GreenButton.Click += GreenButton_Click;
 		ColorfullButton.BackColor = Color.Transparent;
 		ColorfullButton.BackgroundImage = Resources.Light_BottomButton_LeftTop_Selected_640x248;
 		ColorfullButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1278,7 +1278,7 @@ public class LightingEffectsUserControl : UserControl
 		ColorfullButton.TabStop = false;
 		ColorfullButton.Text = "Colorfull";
 		ColorfullButton.UseVisualStyleBackColor = false;
-		ColorfullButton.Click += LBPButton11_Click;
+		ColorfullButton.Click += ColorfullButton_Click;
 		AutoScaleMode = AutoScaleMode.Inherit;
 		BackColor = Color.Transparent;
 		Controls.Add(LightBottomPanel);
