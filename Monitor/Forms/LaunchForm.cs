@@ -325,15 +325,15 @@ namespace Monitor.Forms
 
         #region 窗体拖动窗体控件
         //Launch空白位置按下
-        Point _HoverTreePosition;
+        Point _MouseDownPosition;
         /// <summary>
         /// This stores the grab point in form client coordinates. Because the form has no border,
         /// the client origin is Location.
         /// </summary>
         private void LaunchForm_MouseDown(object sender, MouseEventArgs e)
         {
-            _HoverTreePosition.X = e.X;
-            _HoverTreePosition.Y = e.Y;
+            _MouseDownPosition.X = e.X;
+            _MouseDownPosition.Y = e.Y;
         }
         //Launch空白位置移动
         private void LaunchForm_MouseMove(object sender, MouseEventArgs e)
@@ -342,9 +342,9 @@ namespace Monitor.Forms
             {
                 // If the grab point is (10,20) and the cursor is at screen (500,300), the form
                 // moves to (490,280).
-                var left = Control.MousePosition;
-                left.Offset(-_HoverTreePosition.X, -_HoverTreePosition.Y);
-                this.Location = left;
+                var location = Control.MousePosition;
+                location.Offset(-_MouseDownPosition.X, -_MouseDownPosition.Y);
+                this.Location = location;
             }
         }
 
@@ -352,8 +352,8 @@ namespace Monitor.Forms
         private void LaunchNvPanel_MouseDown(object sender, MouseEventArgs e)
         {
             // This shares the grab point with the form handlers, and each MouseDown overwrites it.
-            _HoverTreePosition.X = e.X;
-            _HoverTreePosition.Y = e.Y;
+            _MouseDownPosition.X = e.X;
+            _MouseDownPosition.Y = e.Y;
 
         }
         //页面顶部空白位置按下移动
@@ -363,7 +363,7 @@ namespace Monitor.Forms
             {
                 // e is relative to the panel, which is fixed inside the form. With a grab at
                 // (50,10) and a move to (58,7), the form shifts by (+8,-3).
-                this.Location = new Point(this.Location.X + e.X - _HoverTreePosition.X, this.Location.Y + e.Y - _HoverTreePosition.Y);
+                this.Location = new Point(this.Location.X + e.X - _MouseDownPosition.X, this.Location.Y + e.Y - _MouseDownPosition.Y);
             }
         }
         #endregion
