@@ -151,7 +151,6 @@ namespace SyviNia
             float readValue, minValue, maxValue;
             int type, sensorend, di, sensorID, reserved;
             int tmp = 0;
-            tmp = 0;
             reserved = 0;
             maxValue = 0f;
             minValue = 0f;

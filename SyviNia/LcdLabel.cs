@@ -394,7 +394,7 @@ namespace SyviNia
                 return;
             }
             
-            if (_BackImage == null && _BackImage == null)
+            if (_BackImage == null)
             {
                 _BackImage = PictureAnalysis.ImgCopyImg(img);
             }

@@ -203,7 +203,7 @@ namespace Monitor.Forms
             // negative reading shows "-". "F0" rounds, so 1234.6 becomes "1235RPM".
             if (sender is BratatoGpu bratatoGpuFan)
             {
-                var fanSpeed = (float)bratatoGpuFan.Fan;
+                var fanSpeed = bratatoGpuFan.Fan;
                 if (fanSpeed >= 0)
                     InfoGPUValueLabel.Text = fanSpeed.ToString("F0") + "RPM";
                 else
@@ -213,12 +213,7 @@ namespace Monitor.Forms
             {
                 if (bratatoCpuFan.Fan >= 0)
                 {
-                    var speed = "-";
-                    float fanSpeed = -1;
-                    fanSpeed = bratatoCpuFan.Fan;
-
-                    speed = fanSpeed.ToString("F0") + "RPM";
-                    InfoCPUValueLabel.Text = speed;
+                    InfoCPUValueLabel.Text = bratatoCpuFan.Fan.ToString("F0") + "RPM";
                 }
                 else
                     InfoCPUValueLabel.Text = "-";
@@ -233,15 +228,15 @@ namespace Monitor.Forms
                     switch (PageSelButton.Name)
                     {
                         case "InfoCPUButton":
-                            if (sender is not BratatoCpu bratato)
+                            if (sender is not BratatoCpu bratatoCpu)
                                 return;
-                            InfoTitleLabel.Text = bratato.Name;
+                            InfoTitleLabel.Text = bratatoCpu.Name;
                             break;
 
                         case "InfoGPUButton":
-                            if (sender is BratatoGpu bratato2 == false)
+                            if (sender is BratatoGpu bratatoGpu == false)
                                 return;
-                            InfoTitleLabel.Text = bratato2.Name;
+                            InfoTitleLabel.Text = bratatoGpu.Name;
                             break;
 
                         case "InfoHardDiskButton":
@@ -253,9 +248,9 @@ namespace Monitor.Forms
                             break;
 
                         case "InfoMemoryButton":
-                            if (sender is not BratatoMemory bratato3)
+                            if (sender is not BratatoMemory bratatoMemory)
                                 return;
-                            InfoTitleLabel.Text = bratato3.Hardware.Name;
+                            InfoTitleLabel.Text = bratatoMemory.Hardware.Name;
                             break;
                     }
                 }

@@ -33,11 +33,11 @@ namespace Monitor.Forms
             // Missing keys leave the version strings empty.
             if (collection["Version"] != null)
             {
-                Version = collection["Version"]?.ToString();
+                Version = collection["Version"];
             }
             if (collection["FirmwareVersion"] != null)
             {
-                FirmwareVersion = collection["FirmwareVersion"]?.ToString();
+                FirmwareVersion = collection["FirmwareVersion"];
             }
         }
 

@@ -112,7 +112,7 @@ namespace Monitor.Forms.Home
             {
                 if (bratatoHdds[0].Temperature.Value.HasValue)
                 {
-                    value = (float)bratatoHdds[0].Temperature.Value.Value;
+                    value = bratatoHdds[0].Temperature.Value.Value;
                 }
             }
             // Any setting other than exactly "°F" shows Celsius.
@@ -134,7 +134,7 @@ namespace Monitor.Forms.Home
                 // first reading.
                 if (bratatoHdds[0].Load.Value.HasValue)
                 {
-                    value = (float)bratatoHdds[0].Load.Value.Value;
+                    value = bratatoHdds[0].Load.Value.Value;
                     LoadInfoLabel.Value = value.ToString("F1") + "%";
                 }
             }

@@ -77,7 +77,7 @@ namespace Monitor.Forms.Home
                 if(bratatoMemory.Load.Value.HasValue)
                 {
                     // One decimal place, e.g. 62.37 gives "62.4%".
-                    v =(float) bratatoMemory.Load.Value.Value;
+                    v = bratatoMemory.Load.Value.Value;
                     PhyLoadInfoLabel.Value = v.ToString("F1") + "%";
                 }
             }
@@ -85,7 +85,7 @@ namespace Monitor.Forms.Home
             {
                 if(bratatoMemory.VmLoad.Value.HasValue)
                 {
-                    v=(float)bratatoMemory.VmLoad.Value.Value;
+                    v=bratatoMemory.VmLoad.Value.Value;
                     VirtualLoadInfoLabel.Value = v.ToString("F1") + "%";
                 }
             }
@@ -93,7 +93,7 @@ namespace Monitor.Forms.Home
             {
                 if(bratatoMemory.Used.Value.HasValue)
                 {
-                    v=(float)bratatoMemory.Used.Value.Value;
+                    v=bratatoMemory.Used.Value.Value;
                     // Used is shown with "GB" appended and no unit conversion, e.g. 11.72 gives
                     // "11.7GB".
                     TotalUsedInfoLabel.Value = v.ToString("F1") + "GB";
