@@ -9,7 +9,7 @@ namespace SyviNia
         /// 查找已安装的 Chromium 内核浏览器：注册表 App Paths 中的 chrome.exe，然后 msedge.exe，先当前用户后本机；
         /// 文件不存在时返回 null。
         /// </summary>
-        public static string Verification()
+        public static string GetBrowserPath()
         {
             foreach (string exe in new[] { "chrome.exe", "msedge.exe" })
             {

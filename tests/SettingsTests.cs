@@ -24,11 +24,11 @@ namespace Monitor.Tests
             Process.Start("chmod", "+x " + browser).WaitForExit();
             try
             {
-                Assert.Null(BrowserHelper.Verification());
+                Assert.Null(BrowserHelper.GetBrowserPath());
                 // A registered browser whose file is missing is passed over.
                 Registry.CurrentUser.CreateSubKey(AppPaths + "chrome.exe").SetValue("", Path.Combine(folder, "missing"));
                 Registry.CurrentUser.CreateSubKey(AppPaths + "msedge.exe").SetValue("", browser);
-                Assert.Equal(browser, BrowserHelper.Verification());
+                Assert.Equal(browser, BrowserHelper.GetBrowserPath());
 
                 using (Form form = new Form())
                 {

@@ -9,7 +9,7 @@ namespace Monitor.Forms
     /// </summary>
     public class LEModel
     {
-        #region Ctro
+        #region Ctor
 
         /// <summary>
         /// Held weakly, so this model does not keep the picker alive.

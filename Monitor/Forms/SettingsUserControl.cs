@@ -127,7 +127,7 @@ namespace Monitor.Forms
             var url = "www.vendor-site.example";
             // A null or empty result opens the URL with the default shell handler. Otherwise the
             // returned value is run as the executable with the URL in a new window.
-            if (string.IsNullOrEmpty(SyviNia.BrowserHelper.Verification()))
+            if (string.IsNullOrEmpty(SyviNia.BrowserHelper.GetBrowserPath()))
             {
                 // UseShellExecute must be true in .NET 6 to start a URL, because its default there
                 // is false.
@@ -139,7 +139,7 @@ namespace Monitor.Forms
                 {
                     StartInfo =
                     {
-                        FileName = SyviNia.BrowserHelper.Verification(),
+                        FileName = SyviNia.BrowserHelper.GetBrowserPath(),
                         Arguments = $"--new-window \"{url}\""
                     }
                 };
