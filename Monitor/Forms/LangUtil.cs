@@ -12,18 +12,16 @@ namespace Monitor.Forms
         private static ComponentResourceManager res;
         public static void ApplyResource(Control control)
         {
-            ComponentResourceManager res1;
             // Only the exact name "en-US" selects English. Every other culture, including "en-GB",
             // gets Chinese.
             if (Thread.CurrentThread.CurrentCulture.Name == "en-US")
             {
-                res1 = new ComponentResourceManager(typeof(Resources_en));
+                res = new ComponentResourceManager(typeof(Resources_en));
             }
             else
             {
-                res1 = new ComponentResourceManager(typeof(Resources_zh));
+                res = new ComponentResourceManager(typeof(Resources_zh));
             }
-            res = res1;
             applyControl(control.Name, control);
             // Listeners receive the saved language setting, not the culture name that chose the
             // resources.
@@ -32,16 +30,14 @@ namespace Monitor.Forms
 
         public static void ApplyResource(Control control, string lang)
         {
-            ComponentResourceManager res1;
             if (lang == "en-US")
             {
-                res1 = new ComponentResourceManager(typeof(Resources_en));
+                res = new ComponentResourceManager(typeof(Resources_en));
             }
             else
             {
-                res1 = new ComponentResourceManager(typeof(Resources_zh));
+                res = new ComponentResourceManager(typeof(Resources_zh));
             }
-            res = res1;
             applyControl(control.Name, control);
             OnLanguageChanged(lang, null);
         }

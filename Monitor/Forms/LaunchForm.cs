@@ -162,10 +162,9 @@ namespace Monitor.Forms
                 return;
             //更改按钮选择颜色
             PageSelButton = button;
-            string buttonName = PageSelButton.Name;
             // Selection is keyed on the button's Name string. A renamed button falls into default
             // and changes nothing.
-            switch (buttonName)
+            switch (PageSelButton.Name)
             {
                 case "HomePageButton":
                     {

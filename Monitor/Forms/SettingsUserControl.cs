@@ -135,7 +135,7 @@ namespace Monitor.Forms
             }
             else
             {
-                var ie = new Process
+                var browser = new Process
                 {
                     StartInfo =
                     {
@@ -143,7 +143,7 @@ namespace Monitor.Forms
                         Arguments = $"--new-window \"{url}\""
                     }
                 };
-                ie.Start();
+                browser.Start();
             }
         }
 
