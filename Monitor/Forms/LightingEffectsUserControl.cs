@@ -330,10 +330,10 @@ public class LightingEffectsUserControl : UserControl
 	/// </summary>
 	private void ColorfullButton_Click(object sender, EventArgs e)
 	{
-		Button target;
+		Button selected;
 		// Clicking the colour that is already selected (matched by Name) does nothing and writes
 		// nothing to the model. If the weak reference has lost its target, the click runs in full.
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == ColorfullButton.Name)
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == ColorfullButton.Name)
 		{
 			return;
 		}
@@ -356,17 +356,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(ColorfullButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(0);
+			target.SetLEBPLSelectedButtonIndex(0);
 		}
 	}
 
 	private void GreenButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == GreenButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == GreenButton.Name)
 		{
 			return;
 		}
@@ -384,17 +384,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(GreenButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(1);
+			target.SetLEBPLSelectedButtonIndex(1);
 		}
 	}
 
 	private void OrangeButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == OrangeButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == OrangeButton.Name)
 		{
 			return;
 		}
@@ -412,17 +412,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(OrangeButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(2);
+			target.SetLEBPLSelectedButtonIndex(2);
 		}
 	}
 
 	private void DeepPurpleButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == DeepPurpleButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == DeepPurpleButton.Name)
 		{
 			return;
 		}
@@ -440,17 +440,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(DeepPurpleButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(3);
+			target.SetLEBPLSelectedButtonIndex(3);
 		}
 	}
 
 	private void WhiteButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == WhiteButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == WhiteButton.Name)
 		{
 			return;
 		}
@@ -468,17 +468,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(WhiteButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(4);
+			target.SetLEBPLSelectedButtonIndex(4);
 		}
 	}
 
 	private void RedButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == RedButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == RedButton.Name)
 		{
 			return;
 		}
@@ -496,17 +496,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(RedButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(5);
+			target.SetLEBPLSelectedButtonIndex(5);
 		}
 	}
 
 	private void DeepBlueButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == DeepBlueButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == DeepBlueButton.Name)
 		{
 			return;
 		}
@@ -524,17 +524,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(DeepBlueButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(6);
+			target.SetLEBPLSelectedButtonIndex(6);
 		}
 	}
 
 	private void BlueButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == BlueButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == BlueButton.Name)
 		{
 			return;
 		}
@@ -552,17 +552,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(BlueButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(7);
+			target.SetLEBPLSelectedButtonIndex(7);
 		}
 	}
 
 	private void YellowButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == YellowButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == YellowButton.Name)
 		{
 			return;
 		}
@@ -580,17 +580,17 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(YellowButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(8);
+			target.SetLEBPLSelectedButtonIndex(8);
 		}
 	}
 
 	private void LightPurpleButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out target) && target != null && target.Name == LightPurpleButton.Name)
+		Button selected;
+		if (selectedButtonRef != null && selectedButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == LightPurpleButton.Name)
 		{
 			return;
 		}
@@ -608,46 +608,46 @@ public class LightingEffectsUserControl : UserControl
 		LEBFanPanel2.BackgroundImage = null;
 		LEBFanPanel2.BackgroundImage = image;
 		selectedButtonRef = new WeakReference<Button>(LightPurpleButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPLSelectedButtonIndex(9);
+			target.SetLEBPLSelectedButtonIndex(9);
 		}
 	}
 
 	private void ClockwiseButton_Click(object sender, EventArgs e)
 	{
-		Button target;
+		Button selected;
 		// Direction index sent to the model: 0 clockwise, 1 anticlockwise. TimerTick reads these
 		// same values.
-		if (selectedCircleButtonRef != null && selectedCircleButtonRef.TryGetTarget(out target) && target != null && target.Name == ClockwiseButton.Name)
+		if (selectedCircleButtonRef != null && selectedCircleButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == ClockwiseButton.Name)
 		{
 			return;
 		}
 		ClockwiseButton.BackgroundImage = Resources.Lanuch_LanLeftButtonSelected_364x124;
 		AnticlockwiseButton.BackgroundImage = Resources.Lanuch_LanRightButtonNormal_364x124;
 		selectedCircleButtonRef = new WeakReference<Button>(ClockwiseButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPRSelectedButtonIndex(0);
+			target.SetLEBPRSelectedButtonIndex(0);
 		}
 	}
 
 	private void AnticlockwiseButton_Click(object sender, EventArgs e)
 	{
-		Button target;
-		if (selectedCircleButtonRef != null && selectedCircleButtonRef.TryGetTarget(out target) && target != null && target.Name == AnticlockwiseButton.Name)
+		Button selected;
+		if (selectedCircleButtonRef != null && selectedCircleButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == AnticlockwiseButton.Name)
 		{
 			return;
 		}
 		ClockwiseButton.BackgroundImage = Resources.Lanuch_LanLeftButtonNormal_364x124;
 		AnticlockwiseButton.BackgroundImage = Resources.Lanuch_LanRightButtonSelected_364x124;
 		selectedCircleButtonRef = new WeakReference<Button>(AnticlockwiseButton);
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPRSelectedButtonIndex(1);
+			target.SetLEBPRSelectedButtonIndex(1);
 		}
 	}
 
@@ -731,8 +731,8 @@ public class LightingEffectsUserControl : UserControl
 	/// </summary>
 	private void FanOffButton_Click(bool isFan = true)
 	{
-		Button target;
-		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out target) && target != null && target.Name == FanOffButton.Name)
+		Button selected;
+		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == FanOffButton.Name)
 		{
 			return;
 		}
@@ -743,10 +743,10 @@ public class LightingEffectsUserControl : UserControl
 		{
 			StopFan();
 		}
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPFSelectedButtonIndex(0);
+			target.SetLEBPFSelectedButtonIndex(0);
 		}
 	}
 
@@ -760,8 +760,8 @@ public class LightingEffectsUserControl : UserControl
 	/// </summary>
 	private void FanOnButton_Click(bool isFan = true)
 	{
-		Button target;
-		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out target) && target != null && target.Name == FanOnButton.Name)
+		Button selected;
+		if (selectedFanButtonRef != null && selectedFanButtonRef.TryGetTarget(out selected) && selected != null && selected.Name == FanOnButton.Name)
 		{
 			return;
 		}
@@ -772,10 +772,10 @@ public class LightingEffectsUserControl : UserControl
 		{
 			StartFan();
 		}
-		LEModel target2;
-		if (modelRef != null && modelRef.TryGetTarget(out target2) && target2 != null)
+		LEModel target;
+		if (modelRef != null && modelRef.TryGetTarget(out target) && target != null)
 		{
-			target2.SetLEBPFSelectedButtonIndex(1);
+			target.SetLEBPFSelectedButtonIndex(1);
 		}
 	}
 
