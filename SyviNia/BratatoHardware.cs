@@ -43,19 +43,11 @@ namespace SyviNia
                 IsPsuEnabled = true,
                 IsStorageEnabled = true
             };
-            _bratatoCpu = new BratatoCpu
-            {
-            };
-            _bratatoGpu = new BratatoGpu
-            {
-            };
+            _bratatoCpu = new BratatoCpu();
+            _bratatoGpu = new BratatoGpu();
             _bratatoHdd = new List<BratatoHdd>();
-            _bratatoMemory = new BratatoMemory
-            {
-            };
-            _xylmotherBroard = new BratatoMotherBroard
-            {
-            };
+            _bratatoMemory = new BratatoMemory();
+            _xylmotherBroard = new BratatoMotherBroard();
             // Subscribed here, before the task below calls Open, so hardware events raised from
             // then on reach these handlers.
             _computer.HardwareAdded += new HardwareEventHandler(ComputerHardwareAdded);
